@@ -1,0 +1,219 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+[DesignerGenerated]
+internal sealed partial class DataViewerForm : Form
+{
+	/// <summary>
+	/// Items are added to the file list in the order given; a null list throws before the form
+	/// shows.
+	/// </summary>
+	internal DataViewerForm(List<string> listCodes)
+	{
+		// Loading and closing share one handler, so it runs on both events and must tell them
+		// apart.
+		this.Load += this.HandleLoadAndClosing;
+		this.Shown += this.DataViewerForm_Shown;
+		this.FormClosing += this.HandleLoadAndClosing;
+		this.selectedIndex = 0;
+		this.selectedFile = string.Empty;
+		this.textValue1 = string.Empty;
+		this.textValue2 = string.Empty;
+		this.textValue3 = string.Empty;
+		this.textValue4 = string.Empty;
+		this.textValue5 = string.Empty;
+		this.textValue6 = string.Empty;
+		this.textValue7 = string.Empty;
+		this.textValue8 = string.Empty;
+		this.textValue9 = string.Empty;
+		this.textValue10 = string.Empty;
+		this.textValue11 = string.Empty;
+		this.textValue12 = string.Empty;
+		this.textValue13 = string.Empty;
+		this.textValue14 = string.Empty;
+		this.textValue15 = string.Empty;
+		this.textValue16 = string.Empty;
+		this.textValue17 = string.Empty;
+		this.textValue18 = string.Empty;
+		this.textValue19 = string.Empty;
+		this.defaultText = StringDecoder.DecodeString(1964586653);
+		// Controls exist only after this call, so every caption read below must come after it.
+		this.InitializeComponent();
+		checked
+		{
+			// An empty list leaves the file selector with no items, so selectedIndex stays at 0
+			// with nothing to select.
+			using (List<string>.Enumerator enumerator = listCodes.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					string value = enumerator.Current;
+					this.cmbFile.Items.Add(value);
+				}
+			}
+			// Captions are captured once as built, before any run-time change; textValue1, 6, 7, 8
+			// and 19 are not filled here and stay empty.
+			this.textValue2 = this.CaptionControl2().Text;
+			this.textValue3 = this.CaptionControl3().Text;
+			this.textValue4 = this.CaptionControl4().Text;
+			this.textValue5 = this.CaptionControl5().Text;
+			this.textValue9 = this.CaptionControl9().Text;
+			this.textValue10 = this.CaptionControl10().Text;
+			this.textValue11 = this.CaptionControl11().Text;
+			this.textValue12 = this.CaptionControl12().Text;
+			this.textValue13 = this.CaptionControl13().Text;
+			this.textValue14 = this.CaptionControl14().Text;
+			this.textValue15 = this.CaptionControl15().Text;
+			this.textValue16 = this.CaptionControl16().Text;
+			this.textValue17 = this.CaptionControl17().Text;
+			this.textValue18 = this.CaptionControl18().Text;
+		}
+	}
+
+	[DebuggerNonUserCode]
+	protected override void Dispose(bool disposing)
+	{
+		// The finally block makes the base form release its handle even if disposing the
+		// components throws.
+		try
+		{
+			// Components are freed only on an explicit Dispose, not during finalization.
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+		}
+		finally
+		{
+			base.Dispose(disposing);
+		}
+	}
+
+	private IContainer components;
+
+	[AccessedThroughProperty("txtDataChunk")]
+	private TextBox _txtDataChunk;
+
+	[AccessedThroughProperty("txtLang")]
+	private TextBox _txtLang;
+
+	[AccessedThroughProperty("txtVersion")]
+	private TextBox _txtVersion;
+
+	[AccessedThroughProperty("txtCID")]
+	private TextBox _txtCID;
+
+	[AccessedThroughProperty("txtModelID")]
+	private TextBox _txtModelID;
+
+	[AccessedThroughProperty("txtModified")]
+	private TextBox _txtModified;
+
+	[AccessedThroughProperty("btnNext")]
+	private Button _btnNext;
+
+	[AccessedThroughProperty("btnCancel")]
+	private Button _btnCancel;
+
+	[AccessedThroughProperty("pbPDA")]
+	private PictureBox _pbPDA;
+
+	[AccessedThroughProperty("cmbFile")]
+	private ComboBox _cmbFile;
+
+	[AccessedThroughProperty("gbNbh")]
+	private GroupBox _gbNbh;
+
+	[AccessedThroughProperty("lvNbh")]
+	private ListView _lvNbh;
+
+	[AccessedThroughProperty("clnCode")]
+	private ColumnHeader _clnCode;
+
+	[AccessedThroughProperty("clnSection")]
+	private ColumnHeader _clnSection;
+
+	[AccessedThroughProperty("lblFile")]
+	private Label _lblFile;
+
+	[AccessedThroughProperty("Label2")]
+	private Label _Label2;
+
+	[AccessedThroughProperty("lblHeader")]
+	private Label _lblHeader;
+
+	[AccessedThroughProperty("lblModifiled")]
+	private Label _lblModifiled;
+
+	[AccessedThroughProperty("lblDataChunk")]
+	private Label _lblDataChunk;
+
+	[AccessedThroughProperty("lblLang")]
+	private Label _lblLang;
+
+	[AccessedThroughProperty("lblVersion")]
+	private Label _lblVersion;
+
+	[AccessedThroughProperty("lblCID")]
+	private Label _lblCID;
+
+	[AccessedThroughProperty("lblModelID")]
+	private Label _lblModelID;
+
+	[AccessedThroughProperty("rbRegular")]
+	private RadioButton _rbRegular;
+
+	[AccessedThroughProperty("rbCustom")]
+	private RadioButton _rbCustom;
+
+	[AccessedThroughProperty("gbOption")]
+	private GroupBox _gbOption;
+
+	internal int selectedIndex;
+
+	internal string selectedFile;
+
+	private string textValue1;
+
+	private string textValue2;
+
+	private string textValue3;
+
+	private string textValue4;
+
+	private string textValue5;
+
+	private string textValue6;
+
+	private string textValue7;
+
+	private string textValue8;
+
+	private string textValue9;
+
+	private string textValue10;
+
+	private string textValue11;
+
+	private string textValue12;
+
+	private string textValue13;
+
+	private string textValue14;
+
+	private string textValue15;
+
+	private string textValue16;
+
+	private string textValue17;
+
+	private string textValue18;
+
+	private string textValue19;
+
+	private string defaultText;
+}
