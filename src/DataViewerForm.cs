@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -72,6 +73,23 @@ internal sealed partial class DataViewerForm : Form
 			this.textValue17 = this.CaptionControl17().Text;
 			this.textValue18 = this.CaptionControl18().Text;
 		}
+	}
+
+	private void HandleLoadAndClosing(object sender, EventArgs e)
+	{
+		if (e is FormClosingEventArgs)
+		{
+			this.selectedIndex = this.cmbFile.SelectedIndex;
+			this.selectedFile = this.cmbFile.Text;
+		}
+		else if (this.cmbFile.Items.Count > 0)
+		{
+			this.cmbFile.SelectedIndex = this.selectedIndex;
+		}
+	}
+
+	private void DataViewerForm_Shown(object sender, EventArgs e)
+	{
 	}
 
 	[DebuggerNonUserCode]
