@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -177,7 +178,16 @@ internal sealed partial class DataViewerForm
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
+			EventHandler value2 = new EventHandler(this.DataViewerForm_Shown);
+			if (this._cmbFile != null)
+			{
+				this._cmbFile.SelectedIndexChanged -= value2;
+			}
 			this._cmbFile = value;
+			if (this._cmbFile != null)
+			{
+				this._cmbFile.SelectedIndexChanged += value2;
+			}
 		}
 	}
 

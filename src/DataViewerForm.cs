@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -88,8 +90,48 @@ internal sealed partial class DataViewerForm : Form
 		}
 	}
 
+	/// <summary>
+	/// Also handles the file list's SelectedIndexChanged: shows the chosen file's header and
+	/// sections.
+	/// </summary>
 	private void DataViewerForm_Shown(object sender, EventArgs e)
 	{
+		if (this.cmbFile.SelectedIndex < 0)
+		{
+			return;
+		}
+		string fileName = this.cmbFile.Text;
+		PackageReader reader = new PackageReader();
+		this._lvNbh.Items.Clear();
+		if (!reader.Open(fileName))
+		{
+			this._txtModelID.Text = this.defaultText;
+			this._txtCID.Text = this.defaultText;
+			this._txtVersion.Text = this.defaultText;
+			this._txtLang.Text = this.defaultText;
+			this._txtDataChunk.Text = this.defaultText;
+			this._txtModified.Text = this.defaultText;
+			return;
+		}
+		this._txtModelID.Text = Encoding.ASCII.GetString(reader.nameBuffer).TrimEnd(new char[1]);
+		this._txtCID.Text = Encoding.ASCII.GetString(reader.cidBuffer).TrimEnd(new char[1]);
+		this._txtVersion.Text = Encoding.ASCII.GetString(reader.firstBlock).TrimEnd(new char[1]);
+		this._txtLang.Text = Encoding.ASCII.GetString(reader.secondBlock).TrimEnd(new char[1]);
+		this._txtDataChunk.Text = reader.chunkSize.ToString();
+		this._txtModified.Text = File.GetLastWriteTime(fileName).ToString();
+		checked
+		{
+			int num = 0;
+			for (int index = 0; index < 32; index++)
+			{
+				uint type = reader.sectionTypes[index];
+				if (type != 0U)
+				{
+					this._lvNbh.Items.Add("0x" + type.ToString("X")).SubItems.Add(reader.sectionNames[num]);
+					num++;
+				}
+			}
+		}
 	}
 
 	[DebuggerNonUserCode]

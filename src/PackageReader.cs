@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 
 internal sealed class PackageReader
 {
@@ -30,6 +31,83 @@ internal sealed class PackageReader
 		this.firstBlock = new byte[16];
 		this.secondBlock = new byte[16];
 		this.sectionLookup = new Dictionary<uint, string>();
+		this.sectionLookup.Add(256U, "IPL");
+		this.sectionLookup.Add(512U, "SPL");
+		this.sectionLookup.Add(768U, "GSM");
+		this.sectionLookup.Add(1024U, "OS");
+		this.sectionLookup.Add(1536U, "MainSplash");
+		this.sectionLookup.Add(1537U, "SubSplash");
+		this.sectionLookup.Add(1792U, "ExtROM");
+	}
+
+	/// <summary>
+	/// Reads the file's header and the image header of its first block; false when the prefix or
+	/// the image magic doesn't match.
+	/// </summary>
+	internal bool Open(string fileName)
+	{
+		this.sourceName = fileName;
+		checked
+		{
+			using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
+			{
+				this.headerBytes = reader.ReadBytes(23);
+				if (this.headerBytes.Length < ConfigData.prefixBytes.Length)
+				{
+					return false;
+				}
+				for (int index = 0; index < ConfigData.prefixBytes.Length; index++)
+				{
+					if (this.headerBytes[index] != ConfigData.prefixBytes[index])
+					{
+						return false;
+					}
+				}
+				this.chunkSize = reader.ReadUInt32();
+				// The signature size and the flag are read past.
+				reader.ReadUInt32();
+				reader.ReadByte();
+				// The file holds one byte for each of the magic's eight values.
+				byte[] magic = reader.ReadBytes(8);
+				for (int index = 0; index < 8; index++)
+				{
+					if (index >= magic.Length || magic[index] != ConfigData.magicBytes[index * 4])
+					{
+						return false;
+					}
+				}
+				this.nameBuffer = reader.ReadBytes(32);
+				for (int index = 0; index < 32; index++)
+				{
+					this.sectionTypes[index] = reader.ReadUInt32();
+				}
+				for (int index = 0; index < 32; index++)
+				{
+					this.sectionOffsets[index] = reader.ReadUInt32();
+				}
+				for (int index = 0; index < 32; index++)
+				{
+					this.sectionSizes[index] = reader.ReadUInt32();
+				}
+				this.cidBuffer = reader.ReadBytes(32);
+				this.firstBlock = reader.ReadBytes(16);
+				this.secondBlock = reader.ReadBytes(16);
+				for (int index = 0; index < 32; index++)
+				{
+					uint type = this.sectionTypes[index];
+					if (type != 0U)
+					{
+						string name;
+						if (!this.sectionLookup.TryGetValue(type, out name))
+						{
+							name = string.Empty;
+						}
+						this.sectionNames.Add(name);
+					}
+				}
+				return true;
+			}
+		}
 	}
 
 	internal string sourceName;
@@ -42,19 +120,21 @@ internal sealed class PackageReader
 
 	internal bool useCrc;
 
-	private byte[] nameBuffer;
+	internal byte[] nameBuffer;
+
+	internal byte[] cidBuffer;
 
 	private uint[] sectionOffsets;
 
 	private uint[] sectionSizes;
 
-	private uint[] sectionTypes;
+	internal uint[] sectionTypes;
 
-	private List<string> sectionNames;
+	internal List<string> sectionNames;
 
-	private byte[] firstBlock;
+	internal byte[] firstBlock;
 
-	private byte[] secondBlock;
+	internal byte[] secondBlock;
 
 	private Dictionary<uint, string> sectionLookup;
 }
