@@ -6,7 +6,6 @@ internal sealed class PackageReader
 	public PackageReader()
 	{
 		this.sourceName = string.Empty;
-		PackageReader @this = this;
 		// Twenty-three bytes: the first seven match ConfigData.prefixBytes and the rest stay zero.
 		byte[] array = new byte[23];
 		array[0] = 82;
@@ -16,7 +15,7 @@ internal sealed class PackageReader
 		array[4] = 70;
 		array[5] = 70;
 		array[6] = 10;
-		@this.headerBytes = array;
+		this.headerBytes = array;
 		// 65536 bytes, that is 64 KiB per chunk.
 		this.chunkSize = 65536U;
 		this.threshold = 128;
