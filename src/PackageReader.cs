@@ -20,15 +20,15 @@ internal sealed class PackageReader
 		this.chunkSize = 65536U;
 		this.threshold = 128;
 		this.useCrc = false;
-		this.nameBuffer = new byte[32];
+		this.modelIdBuffer = new byte[32];
 		// Offsets, sizes and types are parallel arrays with 32 slots, so one index describes one
 		// section and at most 32 fit.
 		this.sectionOffsets = new uint[32];
 		this.sectionSizes = new uint[32];
 		this.sectionTypes = new uint[32];
 		this.sectionNames = new List<string>();
-		this.firstBlock = new byte[16];
-		this.secondBlock = new byte[16];
+		this.versionBuffer = new byte[16];
+		this.languageBuffer = new byte[16];
 		this.sectionLookup = new Dictionary<uint, string>();
 		this.sectionLookup.Add(256U, "IPL");
 		this.sectionLookup.Add(512U, "SPL");
@@ -75,7 +75,7 @@ internal sealed class PackageReader
 						return false;
 					}
 				}
-				this.nameBuffer = reader.ReadBytes(32);
+				this.modelIdBuffer = reader.ReadBytes(32);
 				for (int index = 0; index < 32; index++)
 				{
 					this.sectionTypes[index] = reader.ReadUInt32();
@@ -89,8 +89,8 @@ internal sealed class PackageReader
 					this.sectionSizes[index] = reader.ReadUInt32();
 				}
 				this.cidBuffer = reader.ReadBytes(32);
-				this.firstBlock = reader.ReadBytes(16);
-				this.secondBlock = reader.ReadBytes(16);
+				this.versionBuffer = reader.ReadBytes(16);
+				this.languageBuffer = reader.ReadBytes(16);
 				for (int index = 0; index < 32; index++)
 				{
 					uint type = this.sectionTypes[index];
@@ -119,7 +119,7 @@ internal sealed class PackageReader
 
 	internal bool useCrc;
 
-	internal byte[] nameBuffer;
+	internal byte[] modelIdBuffer;
 
 	internal byte[] cidBuffer;
 
@@ -131,9 +131,9 @@ internal sealed class PackageReader
 
 	internal List<string> sectionNames;
 
-	internal byte[] firstBlock;
+	internal byte[] versionBuffer;
 
-	internal byte[] secondBlock;
+	internal byte[] languageBuffer;
 
 	private Dictionary<uint, string> sectionLookup;
 }

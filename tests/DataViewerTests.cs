@@ -80,9 +80,9 @@ public class DataViewerTests
 		PackageReader second = new PackageReader();
 		Assert.True(second.Open(WriteNbh("MODEL200", "CID_B", "2.5.1", "GER", 4096U, 0x601)));
 		Assert.Equal(new[] { "MODEL100", "CID_A", "1.0.0", "ENG" },
-			new[] { Text(first.nameBuffer), Text(first.cidBuffer), Text(first.firstBlock), Text(first.secondBlock) });
+			new[] { Text(first.modelIdBuffer), Text(first.cidBuffer), Text(first.versionBuffer), Text(first.languageBuffer) });
 		Assert.Equal(new[] { "MODEL200", "CID_B", "2.5.1", "GER" },
-			new[] { Text(second.nameBuffer), Text(second.cidBuffer), Text(second.firstBlock), Text(second.secondBlock) });
+			new[] { Text(second.modelIdBuffer), Text(second.cidBuffer), Text(second.versionBuffer), Text(second.languageBuffer) });
 		Assert.Equal(65536U, first.chunkSize);
 		Assert.Equal(4096U, second.chunkSize);
 		Assert.Equal(new[] { "OS", "", "IPL" }, first.sectionNames);
