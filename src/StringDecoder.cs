@@ -92,7 +92,7 @@ internal static class StringDecoder
 			// The id is turned into the byte offset of its entry in the resource stream, so each
 			// id must map to the start of an entry.
 			int offset = id ^ 1964585176;
-			reader.BaseStream.Position = (long)offset;
+			reader.BaseStream.Position = offset;
 			byte[] key;
 			if (sharedKey != null)
 			{
@@ -130,7 +130,7 @@ internal static class StringDecoder
 				for (int index = 0; index < dataLength; index++)
 				{
 					byte b = publicKeyToken[index & 7];
-					b = (byte)((int)b << 3 | (int)b >> 5);
+					b = (byte)(b << 3 | b >> 5);
 					data[index] ^= b;
 				}
 			}
@@ -141,7 +141,7 @@ internal static class StringDecoder
 			{
 				// The expanded length is stored in the first four bytes in the order
 				// [1],[0],[3],[2] from most to least significant; packed data starts at byte 4.
-				outputLength = (int)data[2] | (int)data[0] << 16 | (int)data[3] << 8 | (int)data[1] << 24;
+				outputLength = data[2] | data[0] << 16 | data[3] << 8 | data[1] << 24;
 				output = new byte[outputLength];
 				Decompress(data, 4, output);
 			}
@@ -190,29 +190,29 @@ internal static class StringDecoder
 	/// </summary>
 	private static int Decompress(byte[] source, int position, byte[] destination)
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 128;
-		int num4 = destination.Length;
-		while (num < num4)
+		int written = 0;
+		int flags = 0;
+		int flagBit = 128;
+		int length = destination.Length;
+		while (written < length)
 		{
-			if ((num3 *= 2) == 256)
+			if ((flagBit *= 2) == 256)
 			{
-				num3 = 1;
-				num2 = (int)source[position++];
+				flagBit = 1;
+				flags = source[position++];
 			}
-			if ((num2 & num3) == 0)
+			if ((flags & flagBit) == 0)
 			{
-				destination[num++] = source[position++];
+				destination[written++] = source[position++];
 			}
 			else
 			{
 				// Back-reference length is the top six bits plus 3, so 3 to 66 bytes; the distance
 				// is the low 10 bits, 0 to 1023.
-				int num5 = (int)(source[position] >> 2) + 3;
-				int num6 = ((int)source[position] << 8 | (int)source[position + 1]) & 1023;
+				int count = (source[position] >> 2) + 3;
+				int distance = (source[position] << 8 | source[position + 1]) & 1023;
 				position += 2;
-				int copyFrom = num - num6;
+				int copyFrom = written - distance;
 				// A reference reaching before the start of the output stops decoding and returns
 				// -1, leaving the rest of the destination zero.
 				if (copyFrom < 0)
@@ -221,9 +221,9 @@ internal static class StringDecoder
 				}
 				// Copying byte by byte lets a reference overlap bytes it is writing, so a distance
 				// of 1 repeats the last byte.
-				while ((num5 -= 1) >= 0 && num < num4)
+				while ((count -= 1) >= 0 && written < length)
 				{
-					destination[num++] = destination[copyFrom++];
+					destination[written++] = destination[copyFrom++];
 				}
 			}
 		}
