@@ -191,73 +191,115 @@ internal sealed partial class DataViewerForm
 		}
 	}
 
-	internal Control CaptionControl2()
+	internal Button btnNext
 	{
-		return this._btnNext;
+		get
+		{
+			return this._btnNext;
+		}
 	}
 
-	internal Control CaptionControl3()
+	internal Button btnCancel
 	{
-		return this._btnCancel;
+		get
+		{
+			return this._btnCancel;
+		}
 	}
 
-	internal Control CaptionControl4()
+	internal GroupBox gbNbh
 	{
-		return this._gbNbh;
+		get
+		{
+			return this._gbNbh;
+		}
 	}
 
-	internal Control CaptionControl5()
+	internal Label lblFile
 	{
-		return this._lblFile;
+		get
+		{
+			return this._lblFile;
+		}
 	}
 
-	internal Control CaptionControl9()
+	internal Label Label2
 	{
-		return this._Label2;
+		get
+		{
+			return this._Label2;
+		}
 	}
 
-	internal Control CaptionControl10()
+	internal Label lblHeader
 	{
-		return this._lblHeader;
+		get
+		{
+			return this._lblHeader;
+		}
 	}
 
-	internal Control CaptionControl11()
+	internal Label lblModifiled
 	{
-		return this._lblModifiled;
+		get
+		{
+			return this._lblModifiled;
+		}
 	}
 
-	internal Control CaptionControl12()
+	internal Label lblDataChunk
 	{
-		return this._lblDataChunk;
+		get
+		{
+			return this._lblDataChunk;
+		}
 	}
 
-	internal Control CaptionControl13()
+	internal Label lblLang
 	{
-		return this._lblLang;
+		get
+		{
+			return this._lblLang;
+		}
 	}
 
-	internal Control CaptionControl14()
+	internal Label lblVersion
 	{
-		return this._lblVersion;
+		get
+		{
+			return this._lblVersion;
+		}
 	}
 
-	internal Control CaptionControl15()
+	internal Label lblCID
 	{
-		return this._lblCID;
+		get
+		{
+			return this._lblCID;
+		}
 	}
 
-	internal Control CaptionControl16()
+	internal Label lblModelID
 	{
-		return this._lblModelID;
+		get
+		{
+			return this._lblModelID;
+		}
 	}
 
-	internal Control CaptionControl17()
+	internal RadioButton rbRegular
 	{
-		return this._rbRegular;
+		get
+		{
+			return this._rbRegular;
+		}
 	}
 
-	internal Control CaptionControl18()
+	internal RadioButton rbCustom
 	{
-		return this._rbCustom;
+		get
+		{
+			return this._rbCustom;
+		}
 	}
 }

@@ -60,20 +60,20 @@ internal sealed partial class DataViewerForm : Form
 			}
 			// Captions are captured once as built, before any run-time change; textValue1, 6, 7, 8
 			// and 19 are not filled here and stay empty.
-			this.textValue2 = this.CaptionControl2().Text;
-			this.textValue3 = this.CaptionControl3().Text;
-			this.textValue4 = this.CaptionControl4().Text;
-			this.textValue5 = this.CaptionControl5().Text;
-			this.textValue9 = this.CaptionControl9().Text;
-			this.textValue10 = this.CaptionControl10().Text;
-			this.textValue11 = this.CaptionControl11().Text;
-			this.textValue12 = this.CaptionControl12().Text;
-			this.textValue13 = this.CaptionControl13().Text;
-			this.textValue14 = this.CaptionControl14().Text;
-			this.textValue15 = this.CaptionControl15().Text;
-			this.textValue16 = this.CaptionControl16().Text;
-			this.textValue17 = this.CaptionControl17().Text;
-			this.textValue18 = this.CaptionControl18().Text;
+			this.textValue2 = this.btnNext.Text;
+			this.textValue3 = this.btnCancel.Text;
+			this.textValue4 = this.gbNbh.Text;
+			this.textValue5 = this.lblFile.Text;
+			this.textValue9 = this.Label2.Text;
+			this.textValue10 = this.lblHeader.Text;
+			this.textValue11 = this.lblModifiled.Text;
+			this.textValue12 = this.lblDataChunk.Text;
+			this.textValue13 = this.lblLang.Text;
+			this.textValue14 = this.lblVersion.Text;
+			this.textValue15 = this.lblCID.Text;
+			this.textValue16 = this.lblModelID.Text;
+			this.textValue17 = this.rbRegular.Text;
+			this.textValue18 = this.rbCustom.Text;
 		}
 	}
 
