@@ -15,7 +15,7 @@ internal sealed partial class DataViewerForm : Form
 	/// Items are added to the file list in the order given; a null list throws before the form
 	/// shows.
 	/// </summary>
-	internal DataViewerForm(List<string> listCodes)
+	internal DataViewerForm(List<string> fileNames)
 	{
 		// Loading and closing share one handler, so it runs on both events and must tell them
 		// apart.
@@ -50,13 +50,9 @@ internal sealed partial class DataViewerForm : Form
 		{
 			// An empty list leaves the file selector with no items, so selectedIndex stays at 0
 			// with nothing to select.
-			using (List<string>.Enumerator enumerator = listCodes.GetEnumerator())
+			foreach (string fileName in fileNames)
 			{
-				while (enumerator.MoveNext())
-				{
-					string value = enumerator.Current;
-					this.cmbFile.Items.Add(value);
-				}
+				this.cmbFile.Items.Add(fileName);
 			}
 			// Captions are captured once as built, before any run-time change; textValue1, 6, 7, 8
 			// and 19 are not filled here and stay empty.
