@@ -25,23 +25,23 @@ internal sealed partial class DataViewerForm : Form
 		this.selectedIndex = 0;
 		this.selectedFile = string.Empty;
 		this.textValue1 = string.Empty;
-		this.textValue2 = string.Empty;
-		this.textValue3 = string.Empty;
-		this.textValue4 = string.Empty;
-		this.textValue5 = string.Empty;
+		this.nextCaption = string.Empty;
+		this.cancelCaption = string.Empty;
+		this.nbhCaption = string.Empty;
+		this.fileCaption = string.Empty;
 		this.textValue6 = string.Empty;
 		this.textValue7 = string.Empty;
 		this.textValue8 = string.Empty;
-		this.textValue9 = string.Empty;
-		this.textValue10 = string.Empty;
-		this.textValue11 = string.Empty;
-		this.textValue12 = string.Empty;
-		this.textValue13 = string.Empty;
-		this.textValue14 = string.Empty;
-		this.textValue15 = string.Empty;
-		this.textValue16 = string.Empty;
-		this.textValue17 = string.Empty;
-		this.textValue18 = string.Empty;
+		this.label2Caption = string.Empty;
+		this.headerCaption = string.Empty;
+		this.modifiedCaption = string.Empty;
+		this.dataChunkCaption = string.Empty;
+		this.langCaption = string.Empty;
+		this.versionCaption = string.Empty;
+		this.cidCaption = string.Empty;
+		this.modelIdCaption = string.Empty;
+		this.regularCaption = string.Empty;
+		this.customCaption = string.Empty;
 		this.textValue19 = string.Empty;
 		this.defaultText = StringDecoder.DecodeString(1964586653);
 		// Controls exist only after this call, so every caption read below must come after it.
@@ -56,20 +56,20 @@ internal sealed partial class DataViewerForm : Form
 			}
 			// Captions are captured once as built, before any run-time change; textValue1, 6, 7, 8
 			// and 19 are not filled here and stay empty.
-			this.textValue2 = this.btnNext.Text;
-			this.textValue3 = this.btnCancel.Text;
-			this.textValue4 = this.gbNbh.Text;
-			this.textValue5 = this.lblFile.Text;
-			this.textValue9 = this.Label2.Text;
-			this.textValue10 = this.lblHeader.Text;
-			this.textValue11 = this.lblModifiled.Text;
-			this.textValue12 = this.lblDataChunk.Text;
-			this.textValue13 = this.lblLang.Text;
-			this.textValue14 = this.lblVersion.Text;
-			this.textValue15 = this.lblCID.Text;
-			this.textValue16 = this.lblModelID.Text;
-			this.textValue17 = this.rbRegular.Text;
-			this.textValue18 = this.rbCustom.Text;
+			this.nextCaption = this.btnNext.Text;
+			this.cancelCaption = this.btnCancel.Text;
+			this.nbhCaption = this.gbNbh.Text;
+			this.fileCaption = this.lblFile.Text;
+			this.label2Caption = this.Label2.Text;
+			this.headerCaption = this.lblHeader.Text;
+			this.modifiedCaption = this.lblModifiled.Text;
+			this.dataChunkCaption = this.lblDataChunk.Text;
+			this.langCaption = this.lblLang.Text;
+			this.versionCaption = this.lblVersion.Text;
+			this.cidCaption = this.lblCID.Text;
+			this.modelIdCaption = this.lblModelID.Text;
+			this.regularCaption = this.rbRegular.Text;
+			this.customCaption = this.rbCustom.Text;
 		}
 	}
 
@@ -235,13 +235,13 @@ internal sealed partial class DataViewerForm : Form
 
 	private string textValue1;
 
-	private string textValue2;
+	private string nextCaption;
 
-	private string textValue3;
+	private string cancelCaption;
 
-	private string textValue4;
+	private string nbhCaption;
 
-	private string textValue5;
+	private string fileCaption;
 
 	private string textValue6;
 
@@ -249,25 +249,25 @@ internal sealed partial class DataViewerForm : Form
 
 	private string textValue8;
 
-	private string textValue9;
+	private string label2Caption;
 
-	private string textValue10;
+	private string headerCaption;
 
-	private string textValue11;
+	private string modifiedCaption;
 
-	private string textValue12;
+	private string dataChunkCaption;
 
-	private string textValue13;
+	private string langCaption;
 
-	private string textValue14;
+	private string versionCaption;
 
-	private string textValue15;
+	private string cidCaption;
 
-	private string textValue16;
+	private string modelIdCaption;
 
-	private string textValue17;
+	private string regularCaption;
 
-	private string textValue18;
+	private string customCaption;
 
 	private string textValue19;
 
