@@ -178,15 +178,15 @@ internal sealed partial class DataViewerForm
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = new EventHandler(this.DataViewerForm_Shown);
+			EventHandler handler = new EventHandler(this.DataViewerForm_Shown);
 			if (this._cmbFile != null)
 			{
-				this._cmbFile.SelectedIndexChanged -= value2;
+				this._cmbFile.SelectedIndexChanged -= handler;
 			}
 			this._cmbFile = value;
 			if (this._cmbFile != null)
 			{
-				this._cmbFile.SelectedIndexChanged += value2;
+				this._cmbFile.SelectedIndexChanged += handler;
 			}
 		}
 	}

@@ -117,14 +117,14 @@ internal sealed partial class DataViewerForm : Form
 		this._txtModified.Text = File.GetLastWriteTime(fileName).ToString();
 		checked
 		{
-			int num = 0;
+			int nameIndex = 0;
 			for (int index = 0; index < 32; index++)
 			{
 				uint type = reader.sectionTypes[index];
 				if (type != 0U)
 				{
-					this._lvNbh.Items.Add("0x" + type.ToString("X")).SubItems.Add(reader.sectionNames[num]);
-					num++;
+					this._lvNbh.Items.Add("0x" + type.ToString("X")).SubItems.Add(reader.sectionNames[nameIndex]);
+					nameIndex++;
 				}
 			}
 		}
