@@ -109,10 +109,10 @@ internal sealed partial class DataViewerForm : Form
 			this._txtModified.Text = this.defaultText;
 			return;
 		}
-		this._txtModelID.Text = Encoding.ASCII.GetString(reader.modelIdBuffer).TrimEnd(new char[1]);
-		this._txtCID.Text = Encoding.ASCII.GetString(reader.cidBuffer).TrimEnd(new char[1]);
-		this._txtVersion.Text = Encoding.ASCII.GetString(reader.versionBuffer).TrimEnd(new char[1]);
-		this._txtLang.Text = Encoding.ASCII.GetString(reader.languageBuffer).TrimEnd(new char[1]);
+		this._txtModelID.Text = Encoding.ASCII.GetString(reader.modelIdBuffer).TrimEnd('\0');
+		this._txtCID.Text = Encoding.ASCII.GetString(reader.cidBuffer).TrimEnd('\0');
+		this._txtVersion.Text = Encoding.ASCII.GetString(reader.versionBuffer).TrimEnd('\0');
+		this._txtLang.Text = Encoding.ASCII.GetString(reader.languageBuffer).TrimEnd('\0');
 		this._txtDataChunk.Text = reader.chunkSize.ToString();
 		this._txtModified.Text = File.GetLastWriteTime(fileName).ToString();
 		checked
