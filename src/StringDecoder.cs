@@ -72,15 +72,14 @@ internal static class StringDecoder
 				{
 					sharedKey = reader.ReadBytes(keyLength);
 				}
-				Assembly assembly = executingAssembly;
 				AssemblyName assemblyName;
 				try
 				{
-					assemblyName = assembly.GetName();
+					assemblyName = executingAssembly.GetName();
 				}
 				catch
 				{
-					assemblyName = new AssemblyName(assembly.FullName);
+					assemblyName = new AssemblyName(executingAssembly.FullName);
 				}
 				publicKeyToken = assemblyName.GetPublicKeyToken();
 				if (publicKeyToken != null && publicKeyToken.Length == 0)
